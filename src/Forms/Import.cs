@@ -1,4 +1,3 @@
-using AccStore.Necessary;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

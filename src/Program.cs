@@ -1,0 +1,19 @@
+using System;
+using System.Windows.Forms;
+
+namespace AccStore
+{
+    static class Program
+    {
+        public static Form currentForm;
+        public static FORM currentFORM = FORM.UNDEFINED;
+
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new TrayContext());
+        }
+    }
+}
