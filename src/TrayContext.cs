@@ -41,9 +41,13 @@ namespace AccStore
 
         void ExitMenuItem_Click(object sender, EventArgs e)
         {
-            tray_icon.Visible = false;
-            tray_icon.Dispose();
             ExitThread();
+        }
+
+        protected override void ExitThreadCore()
+        {
+            tray_icon.Dispose();
+            base.ExitThreadCore();
         }
 
         public void disable_tray_menu_items()
