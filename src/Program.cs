@@ -12,7 +12,6 @@ namespace AccStore
         static void Main()
         {
             Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new TrayContext());
         }
     }
