@@ -108,7 +108,7 @@ namespace AccStore.Tests
                 if (Path.IsPathRooted(answer))
                 {
                     dialog.Controls.OfType<ComboBox>().Last(box => box.GetType() == typeof(ComboBox)).Text = answer;
-                    answer = dialog.AcceptButton is Button accept ? accept.Text : "Open";
+                    answer = ((Button)dialog.AcceptButton).Text;
                 }
                 dialog.Controls.OfType<Button>().First(button => button.Text == answer).PerformClick();
             };
