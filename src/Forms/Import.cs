@@ -143,6 +143,7 @@ namespace AccStore.Forms
                 // Centres the text in the row. In a 400-wide row with text 100 wide, x = Left +
                 // 150.
                 e.Graphics.DrawString(text.ToString(), e.Font, FontBrush, e.Bounds.Left + (e.Bounds.Width / 2 - size.Width / 2), e.Bounds.Top + (e.Bounds.Height / 2 - size.Height / 2));
+                FontBrush.Dispose();
             }
         }
         void read()

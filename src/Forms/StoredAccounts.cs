@@ -147,6 +147,7 @@ namespace AccStore.Forms
             var sizeOfText = e.Graphics.MeasureString(text.ToString(), e.Font);
 
             e.Graphics.DrawString(text.ToString(), e.Font, myBrush, e.Bounds.Left + (e.Bounds.Width / 2) - (sizeOfText.Width / 2), e.Bounds.Top + (e.Bounds.Height / 2) - (sizeOfText.Height / 2));
+            myBrush.Dispose();
         }
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
@@ -223,6 +224,7 @@ namespace AccStore.Forms
                 }
                 TrayContext.current_context.tray_message("Done!", "Account" + (to_export.Count == 1 ? "" : "s") + " exported.");
             }
+            save_dialog.Dispose();
 
             Activate();
             accounts.ClearSelected();
