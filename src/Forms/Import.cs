@@ -134,15 +134,14 @@ namespace AccStore.Forms
             // Index is -1 when there is nothing to draw, for example in an empty list.
             if (index > -1)
             {
-                var item = lb.Items[index];
                 e.DrawBackground();
                 e.DrawFocusRectangle();
                 Brush FontBrush = new SolidBrush(e.ForeColor);
                 var text = lb.GetItemText(lb.Items[index]);
-                SizeF size = e.Graphics.MeasureString(text.ToString(), e.Font);
+                SizeF size = e.Graphics.MeasureString(text, e.Font);
                 // Centres the text in the row. In a 400-wide row with text 100 wide, x = Left +
                 // 150.
-                e.Graphics.DrawString(text.ToString(), e.Font, FontBrush, e.Bounds.Left + (e.Bounds.Width / 2 - size.Width / 2), e.Bounds.Top + (e.Bounds.Height / 2 - size.Height / 2));
+                e.Graphics.DrawString(text, e.Font, FontBrush, e.Bounds.Left + (e.Bounds.Width / 2 - size.Width / 2), e.Bounds.Top + (e.Bounds.Height / 2 - size.Height / 2));
                 FontBrush.Dispose();
             }
         }
@@ -237,8 +236,7 @@ namespace AccStore.Forms
         }
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            Keys keycode = keyData;
-            switch (keycode)
+            switch (keyData)
             {
                 // Enter imports, the same as the context menu item.
                 case Keys.Return:

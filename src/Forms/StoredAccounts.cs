@@ -144,9 +144,9 @@ namespace AccStore.Forms
             e.DrawFocusRectangle();
 
             Brush myBrush = new SolidBrush(e.ForeColor);
-            var sizeOfText = e.Graphics.MeasureString(text.ToString(), e.Font);
+            var sizeOfText = e.Graphics.MeasureString(text, e.Font);
 
-            e.Graphics.DrawString(text.ToString(), e.Font, myBrush, e.Bounds.Left + (e.Bounds.Width / 2) - (sizeOfText.Width / 2), e.Bounds.Top + (e.Bounds.Height / 2) - (sizeOfText.Height / 2));
+            e.Graphics.DrawString(text, e.Font, myBrush, e.Bounds.Left + (e.Bounds.Width / 2) - (sizeOfText.Width / 2), e.Bounds.Top + (e.Bounds.Height / 2) - (sizeOfText.Height / 2));
             myBrush.Dispose();
         }
 
